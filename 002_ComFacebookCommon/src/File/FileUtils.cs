@@ -186,7 +186,7 @@ namespace Com.Facebook.Common.File {
 					__args [0] = new global::Java.Interop.JniArgumentValue (native_message);
 					// A null inner exception is passed through as a null cause. Otherwise the Java
 					// cause is the Throwable's own handle.
-					__args [1] = new global::Java.Interop.JniArgumentValue ((innerException == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) innerException).Handle);
+					__args [1] = new global::Java.Interop.JniArgumentValue ((innerException == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Throwable) innerException).Handle);
 					global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", this.GetType (), __args);
 					SetHandle (__r.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", this, __args);
@@ -371,7 +371,7 @@ namespace Com.Facebook.Common.File {
 					__args [0] = new global::Java.Interop.JniArgumentValue (native_message);
 					// The cause handle is read while innerException is still in scope as a
 					// parameter. As in the other constructors, it is used within this call only.
-					__args [1] = new global::Java.Interop.JniArgumentValue ((innerException == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) innerException).Handle);
+					__args [1] = new global::Java.Interop.JniArgumentValue ((innerException == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Throwable) innerException).Handle);
 					global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", this.GetType (), __args);
 					SetHandle (__r.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", this, __args);

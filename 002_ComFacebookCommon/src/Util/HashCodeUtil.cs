@@ -46,7 +46,7 @@ namespace Com.Facebook.Common.Util
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.facebook.common.util']/class[@name='HashCodeUtil']/constructor[@name='HashCodeUtil' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public HashCodeUtil () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe HashCodeUtil () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips creating a Java object when one is already attached to this wrapper.
 			if (Handle != global::System.IntPtr.Zero)

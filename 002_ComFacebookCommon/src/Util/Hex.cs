@@ -37,7 +37,7 @@ namespace Com.Facebook.Common.Util
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.facebook.common.util']/class[@name='Hex']/constructor[@name='Hex' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public Hex () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe Hex () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != global::System.IntPtr.Zero)
 				return;

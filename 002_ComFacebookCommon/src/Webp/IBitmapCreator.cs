@@ -10,7 +10,7 @@ namespace Com.Facebook.Common.Webp
 	[global::Android.Runtime.Register("com/facebook/common/webp/BitmapCreator", "", "Com.Facebook.Common.Webp.IBitmapCreatorInvoker")]
 	public interface IBitmapCreator : IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable
 	{
-		[global::Android.Runtime.Register("createNakedBitmap", "(IILandroid/graphics/Bitmap$Config;)Landroid/graphics/Bitmap;", "GetCreateNakedBitmap_IILandroid_graphics_Bitmap_Config_Handler:Com.Facebook.Common.Webp.IBitmapCreatorInvoker, FacebookFrescoFbcore.Droid")]
+		[global::Android.Runtime.Register("createNakedBitmap", "(IILandroid/graphics/Bitmap$Config;)Landroid/graphics/Bitmap;", "GetCreateNakedBitmap_IILandroid_graphics_Bitmap_Config_Handler:Com.Facebook.Common.Webp.IBitmapCreatorInvoker, SyleTra.Droid")]
 		global::Android.Graphics.Bitmap CreateNakedBitmap(int p0, int p1, global::Android.Graphics.Bitmap.Config p2);
 	}
 }

@@ -9,7 +9,7 @@ namespace Com.Facebook.Common.Webp
 	[global::Android.Runtime.Register("com/facebook/common/webp/WebpBitmapFactory$WebpErrorLogger", "", "Com.Facebook.Common.Webp.IWebpBitmapFactoryWebpErrorLoggerInvoker")]
 	public interface IWebpBitmapFactoryWebpErrorLogger : IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable
 	{
-		[global::Android.Runtime.Register("onWebpErrorLog", "(Ljava/lang/String;Ljava/lang/String;)V", "GetOnWebpErrorLog_Ljava_lang_String_Ljava_lang_String_Handler:Com.Facebook.Common.Webp.IWebpBitmapFactoryWebpErrorLoggerInvoker, FacebookFrescoFbcore.Droid")]
+		[global::Android.Runtime.Register("onWebpErrorLog", "(Ljava/lang/String;Ljava/lang/String;)V", "GetOnWebpErrorLog_Ljava_lang_String_Ljava_lang_String_Handler:Com.Facebook.Common.Webp.IWebpBitmapFactoryWebpErrorLoggerInvoker, SyleTra.Droid")]
 		void OnWebpErrorLog(string p0, string p1);
 	}
 }

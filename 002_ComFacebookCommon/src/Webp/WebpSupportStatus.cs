@@ -94,7 +94,7 @@ namespace Com.Facebook.Common.Webp
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.facebook.common.webp']/class[@name='WebpSupportStatus']/constructor[@name='WebpSupportStatus' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public WebpSupportStatus () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe WebpSupportStatus () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero Handle means a Java instance is already attached to this object, so a
 			// second one is not created.

@@ -65,7 +65,7 @@ namespace Com.Facebook.Cache.Common
         /// No public constructor is bound, so the Java singleton is the usual way to get a
         /// listener.
         /// </summary>
-        public static NoOpCacheEventListener Instance
+        public static unsafe NoOpCacheEventListener Instance
         {
             [Register("getInstance", "()Lcom/facebook/cache/common/NoOpCacheEventListener;", "")]
             get

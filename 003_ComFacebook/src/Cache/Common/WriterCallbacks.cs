@@ -45,7 +45,7 @@ namespace Com.Facebook.Cache.Common
         /// Instance constructor; the useful members are the static From overloads.
         /// </summary>
         [Register(".ctor", "()V", "")]
-        public WriterCallbacks() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe WriterCallbacks() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             const string constructorSignature = "()V";
 

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace CO.Norvemex.Googlesignin
 {
@@ -204,7 +205,7 @@ namespace CO.Norvemex.Googlesignin
 				__args [0] = new JniArgumentValue (native_code);
 				// A null throwable is passed as a null JNI reference; the handle is not released
 				// here, because the managed wrapper still owns it.
-				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_code);
