@@ -9,7 +9,7 @@ using JavaVM;
 namespace Java.Lang
 {
 	[Register ("java/lang/Object", DoNotGenerateAcw = true)]
-	public class Object : IJavaObject, IJavaPeerable, IDisposable
+	public partial class Object : IJavaObject, IJavaPeerable, IDisposable
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
 		IntPtr handle;
@@ -86,7 +86,7 @@ namespace Java.Lang
 	}
 
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
-	public class Throwable : Exception, IJavaObject, IJavaPeerable
+	public partial class Throwable : Exception, IJavaObject, IJavaPeerable
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Throwable", typeof (Throwable));
 		IntPtr handle;
@@ -136,13 +136,13 @@ namespace Java.Lang
 	}
 
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
-	public abstract class Enum : Object
+	public abstract partial class Enum : Object
 	{
 		protected Enum (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 
 	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
-	public sealed class Integer : Object
+	public sealed partial class Integer : Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Integer", typeof (Integer));
 		public override JniPeerMembers JniPeerMembers => _members;
@@ -165,13 +165,13 @@ namespace Java.Lang
 namespace Java.IO
 {
 	[Register ("java/io/IOException", DoNotGenerateAcw = true)]
-	public class IOException : Java.Lang.Throwable
+	public partial class IOException : Java.Lang.Throwable
 	{
 		public IOException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 
 	[Register ("java/io/FileNotFoundException", DoNotGenerateAcw = true)]
-	public class FileNotFoundException : IOException
+	public partial class FileNotFoundException : IOException
 	{
 		public FileNotFoundException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
@@ -184,7 +184,7 @@ namespace Java.IO
 	}
 
 	[Register ("java/io/Closeable", DoNotGenerateAcw = true)]
-	internal sealed class ICloseableInvoker : Java.Lang.Object, ICloseable
+	internal sealed partial class ICloseableInvoker : Java.Lang.Object, ICloseable
 	{
 		public ICloseableInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
@@ -194,7 +194,7 @@ namespace Java.IO
 	}
 
 	[Register ("java/io/InputStream", DoNotGenerateAcw = true)]
-	public abstract class InputStream : Java.Lang.Object
+	public abstract partial class InputStream : Java.Lang.Object
 	{
 		protected InputStream (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
@@ -206,14 +206,14 @@ namespace Java.IO
 	}
 
 	[Register ("java/io/InputStream", DoNotGenerateAcw = true)]
-	internal sealed class InputStreamInvoker : InputStream
+	internal sealed partial class InputStreamInvoker : InputStream
 	{
 		public InputStreamInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 		public override unsafe int Read () => JniPeerMembers.InstanceMethods.InvokeAbstractInt32Method ("read.()I", this, null);
 	}
 
 	[Register ("java/io/OutputStream", DoNotGenerateAcw = true)]
-	public abstract class OutputStream : Java.Lang.Object
+	public abstract partial class OutputStream : Java.Lang.Object
 	{
 		protected OutputStream (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
@@ -225,7 +225,7 @@ namespace Java.IO
 	}
 
 	[Register ("java/io/File", DoNotGenerateAcw = true)]
-	public class File : Java.Lang.Object
+	public partial class File : Java.Lang.Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/io/File", typeof (File));
 		public override JniPeerMembers JniPeerMembers => _members;
@@ -250,7 +250,7 @@ namespace Java.IO
 	}
 
 	[Register ("java/io/FileDescriptor", DoNotGenerateAcw = true)]
-	public sealed class FileDescriptor : Java.Lang.Object
+	public sealed partial class FileDescriptor : Java.Lang.Object
 	{
 		internal FileDescriptor (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
@@ -259,7 +259,7 @@ namespace Java.IO
 namespace Java.Util
 {
 	[Register ("java/util/ArrayList", DoNotGenerateAcw = true)]
-	public class ArrayList : Java.Lang.Object
+	public partial class ArrayList : Java.Lang.Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/util/ArrayList", typeof (ArrayList));
 		public ArrayList (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
@@ -282,7 +282,7 @@ namespace Java.Util
 	}
 
 	[Register ("java/util/HashSet", DoNotGenerateAcw = true)]
-	public class HashSet : Java.Lang.Object
+	public partial class HashSet : Java.Lang.Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/util/HashSet", typeof (HashSet));
 		public HashSet (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
@@ -305,7 +305,7 @@ namespace Java.Util
 	}
 
 	[Register ("java/util/HashMap", DoNotGenerateAcw = true)]
-	public class HashMap : Java.Lang.Object
+	public partial class HashMap : Java.Lang.Object
 	{
 		public HashMap (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
@@ -314,7 +314,7 @@ namespace Java.Util
 namespace Java.Net
 {
 	[Register ("java/net/URL", DoNotGenerateAcw = true)]
-	public sealed class URL : Java.Lang.Object
+	public sealed partial class URL : Java.Lang.Object
 	{
 		internal URL (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
@@ -323,7 +323,7 @@ namespace Java.Net
 namespace Java.Nio
 {
 	[Register ("java/nio/ByteBuffer", DoNotGenerateAcw = true)]
-	public sealed class ByteBuffer : Java.Lang.Object
+	public sealed partial class ByteBuffer : Java.Lang.Object
 	{
 		internal ByteBuffer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
@@ -332,7 +332,7 @@ namespace Java.Nio
 namespace Android.App
 {
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
-	public class Activity : Java.Lang.Object
+	public partial class Activity : Java.Lang.Object
 	{
 		protected Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
@@ -341,7 +341,7 @@ namespace Android.App
 namespace Android.Views
 {
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public class View : Java.Lang.Object
+	public partial class View : Java.Lang.Object
 	{
 		protected View (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
@@ -350,7 +350,7 @@ namespace Android.Views
 namespace Android.Content
 {
 	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
-	public class ContentResolver : Java.Lang.Object
+	public partial class ContentResolver : Java.Lang.Object
 	{
 		protected ContentResolver (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
@@ -359,7 +359,7 @@ namespace Android.Content
 namespace Android.Net
 {
 	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public class Uri : Java.Lang.Object
+	public partial class Uri : Java.Lang.Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("android/net/Uri", typeof (Uri));
 
@@ -382,37 +382,37 @@ namespace Android.Net
 namespace Android.Graphics
 {
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
-	public sealed class Bitmap : Java.Lang.Object
+	public sealed partial class Bitmap : Java.Lang.Object
 	{
 		internal Bitmap (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 		[Register ("android/graphics/Bitmap$Config", DoNotGenerateAcw = true)]
-		public sealed class Config : Java.Lang.Enum
+		public sealed partial class Config : Java.Lang.Enum
 		{
 			internal Config (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 		}
 	}
 
 	[Register ("android/graphics/BitmapFactory", DoNotGenerateAcw = true)]
-	public class BitmapFactory : Java.Lang.Object
+	public partial class BitmapFactory : Java.Lang.Object
 	{
 		protected BitmapFactory (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 		[Register ("android/graphics/BitmapFactory$Options", DoNotGenerateAcw = true)]
-		public class Options : Java.Lang.Object
+		public partial class Options : Java.Lang.Object
 		{
 			protected Options (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 		}
 	}
 
 	[Register ("android/graphics/Rect", DoNotGenerateAcw = true)]
-	public sealed class Rect : Java.Lang.Object
+	public sealed partial class Rect : Java.Lang.Object
 	{
 		internal Rect (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 
 	[Register ("android/graphics/ColorSpace", DoNotGenerateAcw = true)]
-	public class ColorSpace : Java.Lang.Object
+	public partial class ColorSpace : Java.Lang.Object
 	{
 		protected ColorSpace (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
