@@ -380,9 +380,11 @@ namespace JavaVM
 
 		// ---- managed peers ----
 
+		// One peer per Java object: a C# class's own peer is never displaced by a wrapper.
 		internal static void Register (object o, IJavaPeerable peer)
 		{
-			peers.AddOrUpdate (o, peer);
+			if (!peers.TryGetValue (o, out var p) || IsBound (p.GetType ()) || p.PeerReference.Handle == IntPtr.Zero)
+				peers.AddOrUpdate (o, peer);
 		}
 
 		internal static void Unregister (object o, IJavaPeerable peer)
