@@ -321,6 +321,17 @@ namespace JavaVM
 
 		static object Run (MemberInfo m, object self, object[] args)
 		{
+			try {
+				return RunMember (m, self, args);
+			} catch (NullReferenceException e) {
+				throw new java.lang.NullPointerException (e.Message);
+			} catch (IndexOutOfRangeException e) {
+				throw new java.lang.IndexOutOfBoundsException (e.Message);
+			}
+		}
+
+		static object RunMember (MemberInfo m, object self, object[] args)
+		{
 			switch (m) {
 			case MethodInfo mi:
 				return mi.Invoke (self, BindingFlags.DoNotWrapExceptions, null, Fit (mi, args), null);
