@@ -571,7 +571,7 @@ namespace JavaVM
 			Type type = null;
 			if (t.IsInterface) {
 				var r = t.GetCustomAttribute<RegisterAttribute> (false);
-				type = r?.Connector is string inv && inv.Length > 0 ? t.Assembly.GetType (inv) ?? Type.GetType (inv) : null;
+				type = r?.Connector is string inv && inv.Length > 0 ? t.Assembly.GetType (inv = inv.Replace ('/', '+')) ?? Type.GetType (inv) : null;
 				return type ?? throw new InvalidCastException ("No invoker for " + t.FullName);
 			}
 			for (var c = cls; c != null && type == null; c = c.Super) {
