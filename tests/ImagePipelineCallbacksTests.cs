@@ -172,10 +172,12 @@ public class ImagePipelineCallbacksTests
 		Assert.Equal (System.BitConverter.GetBytes (2048), Bytes (output));
 		Assert.Equal (new [] { image, rotation, resize, image, rotation, resize, jpegFormat }, factory.Made.Seen.Select (p => Vm.Deref (p.Handle)));
 
-		// No Bitmap Java object is at hand here: Java passes null, which the interface allows.
 		var transformation = new Transformation ();
+		var bitmap = android.graphics.Bitmap.createBitmap (4, 3, android.graphics.Bitmap.Config.ARGB_8888);
 		Assert.Equal (true, Vm.Call (Vm.Deref (transformation.Handle), "modifiesTransparency.()Z"));
+		Vm.Call (Vm.Deref (transformation.Handle), "transform.(Landroid/graphics/Bitmap;)V", bitmap);
 		Vm.Call (Vm.Deref (transformation.Handle), "transform.(Landroid/graphics/Bitmap;)V", new object [] { null });
-		Assert.Equal (new Android.Graphics.Bitmap [] { null }, transformation.Seen);
+		Assert.Same (bitmap, Vm.Deref (transformation.Seen [0].Handle));
+		Assert.Null (transformation.Seen [1]);
 	}
 }
