@@ -418,7 +418,11 @@ namespace JavaVM
 					var r = RegisterOf (member);
 					if (r == null || string.IsNullOrEmpty (r.Connector) || r.Name + "." + r.Signature != id)
 						continue;
-					if (!declaring.IsInterface) {
+					if (declaring.IsInterface) {
+						var map = peerType.GetInterfaceMap (declaring);
+						if (IsBound (map.TargetMethods [Array.IndexOf (map.InterfaceMethods, member)].DeclaringType))
+							continue;
+					} else {
 						var impl = peerType.GetMethod (member.Name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance,
 							null, ((MethodInfo) member).GetParameters ().Select (p => p.ParameterType).ToArray (), null);
 						if (impl == null || IsBound (impl.DeclaringType) || impl.GetBaseDefinition () != ((MethodInfo) member).GetBaseDefinition ())
