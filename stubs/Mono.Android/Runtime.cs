@@ -115,6 +115,7 @@ namespace Android.Runtime
 		public static IntPtr CallObjectMethod (IntPtr obj, IntPtr method, JValue* args) => Vm.NewLocalRef (Call (obj, method, args));
 		public static bool CallBooleanMethod (IntPtr obj, IntPtr method) => (bool) Call (obj, method, null);
 		public static bool CallBooleanMethod (IntPtr obj, IntPtr method, JValue* args) => (bool) Call (obj, method, args);
+		public static sbyte CallByteMethod (IntPtr obj, IntPtr method, JValue* args) => Convert.ToSByte (Call (obj, method, args));
 		public static int CallIntMethod (IntPtr obj, IntPtr method) => Convert.ToInt32 (Call (obj, method, null));
 		public static int CallIntMethod (IntPtr obj, IntPtr method, JValue* args) => Convert.ToInt32 (Call (obj, method, args));
 		public static long CallLongMethod (IntPtr obj, IntPtr method) => Convert.ToInt64 (Call (obj, method, null));
@@ -135,6 +136,8 @@ namespace Android.Runtime
 		public static void CopyArray (IntPtr src, byte[] dest) => Array.Copy ((Array) Vm.Deref (src), dest, dest.Length);
 		public static void CopyArray (IntPtr src, int[] dest) => Array.Copy ((Array) Vm.Deref (src), dest, dest.Length);
 		public static void CopyArray (IntPtr src, long[] dest) => Array.Copy ((Array) Vm.Deref (src), dest, dest.Length);
+
+		public static void CopyArray (byte[] src, IntPtr dest) => Array.Copy (src, (Array) Vm.Deref (dest), src.Length);
 
 		public static void CopyArray<T> (IntPtr src, T[] dest)
 		{

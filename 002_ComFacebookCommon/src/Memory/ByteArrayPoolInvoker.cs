@@ -1,0 +1,89 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Facebook.Common.Memory {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.common.memory']/interface[@name='ByteArrayPool']"
+	[Register ("com/facebook/common/memory/ByteArrayPool", DoNotGenerateAcw=true)]
+	internal class IByteArrayPoolInvoker : global::Java.Lang.Object, IByteArrayPool {
+
+		IntPtr class_ref;
+
+		static IntPtr java_class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		public static new IByteArrayPool GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IByteArrayPool> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.facebook.common.memory.ByteArrayPool"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IByteArrayPoolInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr jniClass = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (jniClass);
+			JNIEnv.DeleteLocalRef (jniClass);
+		}
+
+		IntPtr id_get_I;
+		public unsafe global::Java.Lang.Object Get (int p0)
+		{
+			if (id_get_I == IntPtr.Zero)
+				id_get_I = JNIEnv.GetMethodID (class_ref, "get", "(I)Ljava/lang/Object;");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			return GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_get_I, __args), JniHandleOwnership.TransferLocalRef);
+		}
+
+		IntPtr id_release;
+		public unsafe void Release (global::Java.Lang.Object p0)
+		{
+			if (id_release == IntPtr.Zero)
+				id_release = JNIEnv.GetMethodID (class_ref, "release", "(Ljava/lang/Object;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			JNIEnv.CallVoidMethod (Handle, id_release, __args);
+		}
+
+		IntPtr id_trim;
+		public unsafe void Trim (MemoryTrimType p0)
+		{
+			if (id_trim == IntPtr.Zero)
+				id_trim = JNIEnv.GetMethodID (class_ref, "trim", "(Lcom/facebook/common/memory/MemoryTrimType;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			JNIEnv.CallVoidMethod (Handle, id_trim, __args);
+		}
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/facebook/common/memory/ByteArrayPool", typeof (IByteArrayPoolInvoker));
+	}
+}
