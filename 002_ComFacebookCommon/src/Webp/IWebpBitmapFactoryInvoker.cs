@@ -63,14 +63,14 @@ namespace Com.Facebook.Common.Webp
 			return cb_decodeByteArray;
 		}
 
-		// The stand-in's JNIEnv copies Java arrays into managed ones only, so the bytes are not copied
-		// back; a decoder only reads them.
 		static IntPtr n_DecodeByteArray (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1, int p2, IntPtr native_p3)
 		{
 			global::Com.Facebook.Common.Webp.IWebpBitmapFactory __this = global::Java.Lang.Object.GetObject<global::Com.Facebook.Common.Webp.IWebpBitmapFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			byte[] p0 = (byte[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (byte));
 			global::Android.Graphics.BitmapFactory.Options p3 = global::Java.Lang.Object.GetObject<global::Android.Graphics.BitmapFactory.Options> (native_p3, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.DecodeByteArray (p0, p1, p2, p3));
+			if (p0 != null)
+				JNIEnv.CopyArray (p0, native_p0);
 			return __ret;
 		}
 #pragma warning restore 0169
