@@ -16,7 +16,7 @@ public class MemoryTests
 		public readonly List<int> Sizes = new ();
 		public readonly List<Java.Lang.Object> Given = new (), Released = new ();
 
-		public Java.Lang.Object Get (int size)
+		public virtual Java.Lang.Object Get (int size)
 		{
 			Sizes.Add (size);
 			var buffer = new Java.Lang.Object (JNIEnv.NewArray (new byte [size]), JniHandleOwnership.TransferLocalRef);
@@ -107,6 +107,15 @@ public class MemoryTests
 		Assert.IsAssignableFrom<Java.IO.IOException> (e);
 		Assert.Equal (10, to.Length);
 		Assert.Same (Assert.Single (pool.Given), Assert.Single (pool.Released));
+		// What a C# pool throws passes through the Java side and reaches the caller as itself.
+		var empty = new EmptyPool ();
+		Assert.Same (empty.Refusal, Assert.Throws<InvalidOperationException> (() => new PooledByteStreams (empty).Copy (new MemoryStream (Data), to)));
+	}
+
+	class EmptyPool : CountingPool
+	{
+		public readonly InvalidOperationException Refusal = new ("no buffers left");
+		public override Java.Lang.Object Get (int size) => throw Refusal;
 	}
 
 	[Fact]
