@@ -101,10 +101,8 @@ namespace Android.Runtime
 		static object Call (IntPtr obj, IntPtr method, JValue* args)
 		{
 			var id = ((MethodId) Vm.Deref (method)).Id;
-			var kinds = Vm.ParameterKinds (id).ToArray ();
-			var values = new object [kinds.Length];
-			for (int i = 0; i < kinds.Length; i++)
-				values [i] = Vm.FromJni (kinds [i], args [i].j, args [i].d, args [i].f);
+			// JValue and JniArgumentValue share one layout.
+			var values = Vm.ArgsFromJni (id, (JniArgumentValue*) args);
 			var self = Vm.Deref (obj);
 			return Vm.Boundary (() => Vm.Invoke (self, id, values, true));
 		}
@@ -263,20 +261,45 @@ namespace Android.Runtime
 		public static IntPtr ToLocalJniHandle (Stream value) => value == null ? IntPtr.Zero : Vm.NewLocalRef (new android.runtime.OutputStreamAdapter (value));
 	}
 
-	public sealed class InputStreamInvoker : Stream
+	// A managed Stream over a Java stream, which it closes when disposed.
+	public abstract class JavaStreamInvoker : Stream
 	{
-		readonly object stream;
-		InputStreamInvoker (object stream) { this.stream = stream; }
+		protected readonly object stream;
+		protected JavaStreamInvoker (object stream) { this.stream = stream; }
 
-		public static Stream FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		// The Java stream of a handle: the managed Stream itself where it is an adapter's.
+		protected static object Take (IntPtr handle, JniHandleOwnership transfer)
 		{
-			if (handle == IntPtr.Zero)
-				return null;
 			var s = Vm.Deref (handle);
 			if (transfer != JniHandleOwnership.DoNotTransfer)
 				Vm.DeleteRef (handle);
-			return s is android.runtime.InputStreamAdapter a ? a.Stream : new InputStreamInvoker (s);
+			return s switch {
+				android.runtime.InputStreamAdapter a => a.Stream,
+				android.runtime.OutputStreamAdapter a => a.Stream,
+				_ => s,
+			};
 		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (disposing)
+				Vm.Boundary (() => Vm.Call (stream, "close.()V"));
+			base.Dispose (disposing);
+		}
+
+		public override bool CanSeek => false;
+		public override long Length => throw new NotSupportedException ();
+		public override long Position { get => throw new NotSupportedException (); set => throw new NotSupportedException (); }
+		public override long Seek (long offset, SeekOrigin origin) => throw new NotSupportedException ();
+		public override void SetLength (long value) => throw new NotSupportedException ();
+	}
+
+	public sealed class InputStreamInvoker : JavaStreamInvoker
+	{
+		InputStreamInvoker (object stream) : base (stream) {}
+
+		public static Stream FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+			=> handle == IntPtr.Zero ? null : Take (handle, transfer) is var s && s is Stream managed ? managed : new InputStreamInvoker (s);
 
 		public override int Read (byte[] buffer, int offset, int count)
 		{
@@ -288,38 +311,18 @@ namespace Android.Runtime
 			return n;
 		}
 
-		protected override void Dispose (bool disposing)
-		{
-			if (disposing)
-				Vm.Boundary (() => Vm.Call (stream, "close.()V"));
-			base.Dispose (disposing);
-		}
-
 		public override bool CanRead => true;
-		public override bool CanSeek => false;
 		public override bool CanWrite => false;
-		public override long Length => throw new NotSupportedException ();
-		public override long Position { get => throw new NotSupportedException (); set => throw new NotSupportedException (); }
 		public override void Flush () {}
-		public override long Seek (long offset, SeekOrigin origin) => throw new NotSupportedException ();
-		public override void SetLength (long value) => throw new NotSupportedException ();
 		public override void Write (byte[] buffer, int offset, int count) => throw new NotSupportedException ();
 	}
 
-	public sealed class OutputStreamInvoker : Stream
+	public sealed class OutputStreamInvoker : JavaStreamInvoker
 	{
-		readonly object stream;
-		OutputStreamInvoker (object stream) { this.stream = stream; }
+		OutputStreamInvoker (object stream) : base (stream) {}
 
 		public static Stream FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
-		{
-			if (handle == IntPtr.Zero)
-				return null;
-			var s = Vm.Deref (handle);
-			if (transfer != JniHandleOwnership.DoNotTransfer)
-				Vm.DeleteRef (handle);
-			return s is android.runtime.OutputStreamAdapter a ? a.Stream : new OutputStreamInvoker (s);
-		}
+			=> handle == IntPtr.Zero ? null : Take (handle, transfer) is var s && s is Stream managed ? managed : new OutputStreamInvoker (s);
 
 		public override void Write (byte[] buffer, int offset, int count)
 		{
@@ -330,20 +333,8 @@ namespace Android.Runtime
 
 		public override void Flush () => Vm.Boundary (() => Vm.Call (stream, "flush.()V"));
 
-		protected override void Dispose (bool disposing)
-		{
-			if (disposing)
-				Vm.Boundary (() => Vm.Call (stream, "close.()V"));
-			base.Dispose (disposing);
-		}
-
 		public override bool CanRead => false;
-		public override bool CanSeek => false;
 		public override bool CanWrite => true;
-		public override long Length => throw new NotSupportedException ();
-		public override long Position { get => throw new NotSupportedException (); set => throw new NotSupportedException (); }
 		public override int Read (byte[] buffer, int offset, int count) => throw new NotSupportedException ();
-		public override long Seek (long offset, SeekOrigin origin) => throw new NotSupportedException ();
-		public override void SetLength (long value) => throw new NotSupportedException ();
 	}
 }

@@ -550,7 +550,7 @@ namespace JavaVM
 			return r;
 		}
 
-		internal static object FromJni (char kind, long j, double d, float f)
+		static object FromJni (char kind, long j, double d, float f)
 		{
 			switch (kind) {
 			case 'Z': return (j & 0xff) != 0;

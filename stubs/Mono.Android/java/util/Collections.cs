@@ -11,26 +11,15 @@ namespace java.util
 	public interface Set : Collection {}
 	public interface Map {}
 
-	public class ArrayList : List
+	// What ArrayList and HashSet share: elements kept in insertion order, found by Java equality.
+	public abstract class AbstractCollection : Collection
 	{
 		protected readonly List<object> items = new ();
-
-		[JniId ("()V")] public ArrayList () {}
-		[JniId ("(Ljava/util/Collection;)V")] public ArrayList (Collection c) { items.AddRange (ToArray (c)); }
 
 		internal static object[] ToArray (object collection) => (object[]) Vm.Call (collection, "toArray.()[Ljava/lang/Object;");
 
 		[JniId ("size.()I")] public virtual int size () => items.Count;
 		[JniId ("isEmpty.()Z")] public virtual bool isEmpty () => items.Count == 0;
-
-		[JniId ("get.(I)Ljava/lang/Object;")]
-		public virtual object get (int index)
-		{
-			if (index < 0 || index >= items.Count)
-				throw new java.lang.IndexOutOfBoundsException ($"Index: {index}, Size: {items.Count}");
-			return items [index];
-		}
-
 		[JniId ("add.(Ljava/lang/Object;)Z")] public virtual bool add (object e) { items.Add (e); return true; }
 		[JniId ("contains.(Ljava/lang/Object;)Z")] public virtual bool contains (object o) => items.Contains (o, Vm.JavaComparer.Instance);
 		[JniId ("remove.(Ljava/lang/Object;)Z")] public virtual bool remove (object o) { int i = items.FindIndex (e => Vm.JavaComparer.Instance.Equals (e, o)); if (i < 0) return false; items.RemoveAt (i); return true; }
@@ -39,12 +28,24 @@ namespace java.util
 		public override string ToString () => "[" + string.Join (", ", items.Select (e => e == null ? "null" : Vm.JavaToString (e))) + "]";
 	}
 
-	public class HashSet : Set
+	public class ArrayList : AbstractCollection, List
 	{
-		protected readonly List<object> items = new ();
+		[JniId ("()V")] public ArrayList () {}
+		[JniId ("(Ljava/util/Collection;)V")] public ArrayList (Collection c) { items.AddRange (ToArray (c)); }
 
+		[JniId ("get.(I)Ljava/lang/Object;")]
+		public virtual object get (int index)
+		{
+			if (index < 0 || index >= items.Count)
+				throw new java.lang.IndexOutOfBoundsException ($"Index: {index}, Size: {items.Count}");
+			return items [index];
+		}
+	}
+
+	public class HashSet : AbstractCollection, Set
+	{
 		[JniId ("()V")] public HashSet () {}
-		[JniId ("(Ljava/util/Collection;)V")] public HashSet (Collection c) { foreach (var e in ArrayList.ToArray (c)) Add (e); }
+		[JniId ("(Ljava/util/Collection;)V")] public HashSet (Collection c) { foreach (var e in ToArray (c)) Add (e); }
 
 		bool Add (object e)
 		{
@@ -54,14 +55,7 @@ namespace java.util
 			return true;
 		}
 
-		[JniId ("size.()I")] public virtual int size () => items.Count;
-		[JniId ("isEmpty.()Z")] public virtual bool isEmpty () => items.Count == 0;
-		[JniId ("add.(Ljava/lang/Object;)Z")] public virtual bool add (object e) => Add (e);
-		[JniId ("contains.(Ljava/lang/Object;)Z")] public virtual bool contains (object o) => items.Contains (o, Vm.JavaComparer.Instance);
-		[JniId ("remove.(Ljava/lang/Object;)Z")] public virtual bool remove (object o) { int i = items.FindIndex (e => Vm.JavaComparer.Instance.Equals (e, o)); if (i < 0) return false; items.RemoveAt (i); return true; }
-		[JniId ("clear.()V")] public virtual void clear () => items.Clear ();
-		[JniId ("toArray.()[Ljava/lang/Object;")] public virtual object[] toArray () => items.ToArray ();
-		public override string ToString () => "[" + string.Join (", ", items.Select (e => e == null ? "null" : Vm.JavaToString (e))) + "]";
+		public override bool add (object e) => Add (e);
 	}
 
 	public class HashMap : Map
@@ -73,7 +67,7 @@ namespace java.util
 		[JniId ("(Ljava/util/Map;)V")]
 		public HashMap (Map m)
 		{
-			foreach (var k in ArrayList.ToArray (Vm.Call (m, "keySet.()Ljava/util/Set;")))
+			foreach (var k in AbstractCollection.ToArray (Vm.Call (m, "keySet.()Ljava/util/Set;")))
 				Put (k, Vm.Call (m, "get.(Ljava/lang/Object;)Ljava/lang/Object;", k));
 		}
 
