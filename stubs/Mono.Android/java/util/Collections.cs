@@ -89,6 +89,7 @@ namespace java.util
 		[JniId ("isEmpty.()Z")] public virtual bool isEmpty () => entries.Count == 0;
 		[JniId ("get.(Ljava/lang/Object;)Ljava/lang/Object;")] public virtual object get (object key) { int i = IndexOf (key); return i < 0 ? null : entries [i].Value; }
 		[JniId ("containsKey.(Ljava/lang/Object;)Z")] public virtual bool containsKey (object key) => IndexOf (key) >= 0;
+		[JniId ("containsValue.(Ljava/lang/Object;)Z")] public virtual bool containsValue (object value) => entries.Any (e => Vm.JavaComparer.Instance.Equals (e.Value, value));
 		[JniId ("put.(Ljava/lang/Object;Ljava/lang/Object;)Ljava/lang/Object;")] public virtual object put (object key, object value) => Put (key, value);
 		[JniId ("remove.(Ljava/lang/Object;)Ljava/lang/Object;")] public virtual object remove (object key) { int i = IndexOf (key); if (i < 0) return null; var v = entries [i].Value; entries.RemoveAt (i); return v; }
 		[JniId ("clear.()V")] public virtual void clear () => entries.Clear ();

@@ -1,7 +1,6 @@
 // Java-side replacement of com.facebook.common.media.MediaUtils (piece 3 of stubs/Mono.Android, see
 // README.md): what kind of media a MIME type names, and the MIME type of a path from its extension.
 using System;
-using System.Linq;
 using JavaVM;
 
 namespace com.facebook.common.media
@@ -31,7 +30,7 @@ namespace com.facebook.common.media
 		// A type the library supports beyond the platform's own: one of the additional allowed types.
 		[JniId ("isNonNativeSupportedMimeType.(Ljava/lang/String;)Z")]
 		public static bool isNonNativeSupportedMimeType (string mimeType)
-			=> mimeType != null && ((java.util.HashSet) ADDITIONAL_ALLOWED_MIME_TYPES.keySet ()).toArray ().Any (e => mimeType.Equals (ADDITIONAL_ALLOWED_MIME_TYPES.get (e)));
+			=> mimeType != null && ADDITIONAL_ALLOWED_MIME_TYPES.containsValue (mimeType);
 
 		// The extension (after the last '.' of the file name, lower-cased) looked up in the additional
 		// types first, so that they come out the same whatever the platform's table holds, then in the
