@@ -134,7 +134,7 @@ namespace Com.Facebook.Common.Time {
 		public static class InterfaceConsts {
 			// Metadata.xml XPath field reference: path="/api/package[@name='com.facebook.common.time']/interface[@name='Clock']/field[@name='MAX_TIME']"
 			[global::Android.Runtime.RegisterAttribute ("MAX_TIME")]
-			public const long MaxTime = (long) 9223372036854775807;
+			public const long MaxTime = long.MaxValue;
 		}
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.facebook.common.time']/class[@name='CurrentThreadTimeClock']/constructor[@name='CurrentThreadTimeClock' and count(parameter)=0]"
@@ -200,7 +200,7 @@ namespace Com.Facebook.Common.Time {
 	public abstract class Clock : Java.Lang.Object {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.facebook.common.time']/interface[@name='Clock']/field[@name='MAX_TIME']"
 		[Register ("MAX_TIME")]
-		public const long MaxTime = (long) 9223372036854775807;
+		public const long MaxTime = long.MaxValue;
 
 		/// <summary>
 		/// The internal constructor stops code outside this assembly from deriving from Clock. The
@@ -545,7 +545,7 @@ namespace Com.Facebook.Common.Time {
 		public static class InterfaceConsts {
 			// Metadata.xml XPath field reference: path="/api/package[@name='com.facebook.common.time']/interface[@name='Clock']/field[@name='MAX_TIME']"
 			[global::Android.Runtime.RegisterAttribute ("MAX_TIME")]
-			public const long MaxTime = (long) 9223372036854775807;
+			public const long MaxTime = long.MaxValue;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.common.time']/class[@name='SystemClock']/method[@name='get' and count(parameter)=0]"

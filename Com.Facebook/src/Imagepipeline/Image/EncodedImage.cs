@@ -739,31 +739,31 @@ namespace Com.Facebook.Imagepipeline.Image
 		/// <para>Default value for sample size. This is the initial value and also the value used when the option is not specified.</para>
 		/// </summary>
 		[global::Android.Runtime.Register ("DEFAULT_SAMPLE_SIZE")]
-		public const int DefaultSampleSize = (int) 1;
+		public const int DefaultSampleSize = 1;
 
 		/// <summary>
 		/// <para>Unknown height value.</para>
 		/// </summary>
 		[global::Android.Runtime.Register ("UNKNOWN_HEIGHT")]
-		public const int UnknownHeight = (int) -1;
+		public const int UnknownHeight = -1;
 
 		/// <summary>
 		/// <para>Unknown orientation</para>
 		/// </summary>
 		[global::Android.Runtime.Register ("UNKNOWN_ROTATION_ANGLE")]
-		public const int UnknownRotationAngle = (int) -1;
+		public const int UnknownRotationAngle = -1;
 
 		/// <summary>
 		/// <para>Unknown image size value.</para>
 		/// </summary>
 		[global::Android.Runtime.Register ("UNKNOWN_STREAM_SIZE")]
-		public const int UnknownStreamSize = (int) -1;
+		public const int UnknownStreamSize = -1;
 
 		/// <summary>
 		/// <para>Unknown width value.</para>
 		/// </summary>
 		[global::Android.Runtime.Register ("UNKNOWN_WIDTH")]
-		public const int UnknownWidth = (int) -1;
+		public const int UnknownWidth = -1;
 
 		/// <summary>
 		/// Handle of the Java class this binding is bound to, shared by every instance.

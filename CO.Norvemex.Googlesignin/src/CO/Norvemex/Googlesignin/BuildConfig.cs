@@ -13,42 +13,42 @@ namespace CO.Norvemex.Googlesignin
 		 */
 		/// <summary>The application Id constant.</summary>
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "co.norvemex.googlesignin";
+		public const string ApplicationId = "co.norvemex.googlesignin";
 
 		/**
 		 * <summary>The Build Type constant.</summary>
 		 */
 		/// <summary>The Build Type constant.</summary>
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		/**
 		 * <summary>The Debug constant.</summary>
 		 */
 		/// <summary>The Debug constant.</summary>
 		[global::Android.Runtime.Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		/**
 		 * <summary>The Flavor constant.</summary>
 		 */
 		/// <summary>The Flavor constant.</summary>
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		/**
 		 * <summary>The Version Code constant.</summary>
 		 */
 		/// <summary>The Version Code constant.</summary>
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 1;
+		public const int VersionCode = 1;
 
 		/**
 		 * <summary>The Version Name constant.</summary>
 		 */
 		/// <summary>The Version Name constant.</summary>
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public const string VersionName = (string) "1.0";
+		public const string VersionName = "1.0";
 		/// <summary>
 		/// The JNI class handle comes from the shared peer-members table, so every lookup reuses
 		/// one resolved Java class.

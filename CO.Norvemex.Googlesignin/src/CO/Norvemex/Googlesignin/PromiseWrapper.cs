@@ -151,7 +151,7 @@ namespace CO.Norvemex.Googlesignin
 		 */
 		/// <summary>The ASYNC_OP_IN_PROGRESS constant.</summary>
 		[global::Android.Runtime.Register ("ASYNC_OP_IN_PROGRESS")]
-		public const string AsyncOpInProgress = (string) "ASYNC_OP_IN_PROGRESS";
+		public const string AsyncOpInProgress = "ASYNC_OP_IN_PROGRESS";
 		// Metadata.xml XPath method reference: path="/api/package[@name='co.norvemex.googlesignin']/class[@name='PromiseWrapper']/method[@name='getNameOfCallInProgress' and count(parameter)=0]"
 		public virtual unsafe string NameOfCallInProgress {
 			// The third Register argument names the method that supplies the native callback, so
